@@ -11,7 +11,7 @@ public class BoxCollision : MonoBehaviour {
 	public GameObject rajahdys_aani;
 	private RajahdysAani rajahdysaani;
 
-	private Rajahdys rajahdys;
+	private ExplosionForce2D rajahdys;
 
 	
 
@@ -19,8 +19,8 @@ public class BoxCollision : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		// rajahdysaani is looked up only when this object also carries a Rajahdys.
-		rajahdys= base.gameObject.GetComponent<Rajahdys>();
+		// rajahdysaani is looked up only when this object also carries an ExplosionForce2D.
+		rajahdys= base.gameObject.GetComponent<ExplosionForce2D>();
 
 		if(rajahdys !=null){
 		rajahdysaani = rajahdys_aani.GetComponent<RajahdysAani>();

@@ -1,0 +1,28 @@
+// Test helper: a fresh engine and session per test, driven by the same typed commands as play/.
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class Play
+{
+	public readonly Session Session = new Session();
+	public string Last = "";
+
+	public Play Do(params string[] commands)
+	{
+		foreach (string command in commands) Last += Session.Execute(command);
+		return this;
+	}
+
+	public static GameObject Object(string name) { return Engine.FindObject(name); }
+	public static T Get<T>(string name) where T : Component { return Engine.FindObject(name).GetComponent<T>(); }
+	public static string Scene { get { return Application.loadedLevelName; } }
+	public static bool Drawn(string what) { return string.Join("\n", Engine.Drawn).Contains(what); }
+
+	/// <summary>No script threw while the test ran.</summary>
+	public static void NoErrors()
+	{
+		foreach (string line in Engine.Log) Assert.DoesNotContain("Exception", line);
+	}
+}

@@ -58,6 +58,7 @@ public static class Scenes
 	{
 		GameObject go = NewObject(name, tag, active);
 		go.AddComponent<Rigidbody2D>();
+		go.AddComponent<Collider2D>();
 		return go;
 	}
 
@@ -108,10 +109,14 @@ public static class Scenes
 		Script<PrefsSet>(NewObject("PrefsSet"));
 	}
 
+	/// <summary>Where the vehicles start: Drive frames the camera there.</summary>
+	static readonly Vector3 DriveStart = new Vector3(3.8f, 1.86f, 0f);
+
 	/// <summary>A truck driven by CarMovement, inactive until AutoTarkistus picks it.</summary>
 	static GameObject Truck(string name, Camera camera, bool eightWheels)
 	{
 		GameObject truck = Body(name, "car", false);
+		truck.transform.position = DriveStart;
 		truck.AddComponent<AudioSource>();
 		CarMovement movement = Script<CarMovement>(truck);
 		movement.frontWheel = Body(name + "_frontWheel");
@@ -133,6 +138,7 @@ public static class Scenes
 	static GameObject JumperCar(string name, Camera camera)
 	{
 		GameObject car = Body(name, "car", false);
+		car.transform.position = DriveStart;
 		car.AddComponent<AudioSource>();
 		CityCar driving = Script<CityCar>(car);
 		driving.frontWheel = Body(name + "_frontWheel");
@@ -314,6 +320,7 @@ public static class Scenes
 		Camera camera = MainCamera(0f, 0f, 6.18f);
 
 		GameObject car = Body("Car", "car");
+		car.transform.position = new Vector3(2.8f, 1.86f, 0f);
 		car.AddComponent<AudioSource>();
 		GameObject front = Body("FrontWheel");
 		Script<speed_eturengas>(front);

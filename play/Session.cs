@@ -76,22 +76,24 @@ public class Session
 				Touch(new Vector2(Number(w[1]), Screen.height - Number(w[2])), w.Length > 3 ? Int(w[3]) : 1);
 				break;
 			case "trigger":
-				Engine.Trigger(Find(w[1]), Find(w[2]));
+				GameObject[] trigger = Pair(w);
+				Engine.Trigger(trigger[0], trigger[1]);
 				break;
 			case "collide":
-				Engine.Collide(Find(w[1]), Find(w[2]));
+				GameObject[] collide = Pair(w);
+				Engine.Collide(collide[0], collide[1]);
 				break;
 			case "load":
 				Engine.LoadScene(w[1]);
 				break;
 			case "add":
-				Add(w[1], w[2]);
+				Add(string.Join(" ", w, 1, w.Length - 2), w[w.Length - 1]);
 				break;
 			case "screen":
 				foreach (string drawn in Engine.Drawn) output.AppendLine(drawn);
 				break;
 			case "show":
-				Show(Find(w[1]));
+				Show(Find(string.Join(" ", w, 1, w.Length - 1)));
 				break;
 			case "prefs":
 				Prefs();
@@ -177,6 +179,18 @@ public class Session
 			if (field.FieldType == typeof(Camera) && field.GetValue(script) == null) field.SetValue(script, Camera.main);
 		}
 		output.AppendLine("added " + scriptName + " to " + objectName);
+	}
+
+	/// <summary>Two object names after the command; a name may have spaces ("Main Camera").</summary>
+	static GameObject[] Pair(string[] w)
+	{
+		for (int split = 2; split < w.Length; split++)
+		{
+			GameObject first = Engine.FindObject(string.Join(" ", w, 1, split - 1));
+			GameObject second = Engine.FindObject(string.Join(" ", w, split, w.Length - split));
+			if (first != null && second != null) return new[] { first, second };
+		}
+		throw new ArgumentException("no such objects: " + string.Join(" ", w, 1, w.Length - 1));
 	}
 
 	static GameObject Find(string name)

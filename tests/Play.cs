@@ -26,3 +26,18 @@ public class Play
 		foreach (string line in Engine.Log) Assert.DoesNotContain("Exception", line);
 	}
 }
+
+public static class Levels
+{
+	/// <summary>Opens a level as the menu does: Level and the chosen vehicle are stored first.</summary>
+	public static Play Open(string scene, int level, string vehicle, string tutorialKey)
+	{
+		Play play = new Play().Do("load mainmenu", "frames 1");
+		PlayerPrefs.SetInt("Level", level);
+		CryptoPlayerPrefs.SetString("valittuAuto", vehicle);
+		if (tutorialKey != null) PlayerPrefs.SetInt(tutorialKey, 1);
+		return play.Do("load " + scene, "frames 1");
+	}
+
+	public static float Spin(string wheel) { return Play.Get<Rigidbody2D>(wheel).angularVelocity; }
+}

@@ -38,7 +38,7 @@ public class CarControls : MonoBehaviour
 		driveMode = false;
 		
         // These flags are reset on every scene load.
-        PlayerPrefs.SetInt("levelCompleted", 0);
+        PlayerPrefs.SetInt("levelComplete", 0);
 		PlayerPrefs.SetInt("drivingMode", 0);
         PlayerPrefs.SetInt("level_fail", 0);
         

@@ -52,13 +52,13 @@ public class CityComplete : MonoBehaviour {
 
 		// Progress flags are reset when the scene starts so that the state of an earlier run does
 		// not carry into this one.
-		CryptoPlayerPrefs.SetInt("levelComplete", 0);
+		PlayerPrefs.SetInt("levelComplete", 0);
 		CryptoPlayerPrefs.SetInt("Level", 1);
 
 		// The stored vehicle name decides which of the three vehicle objects supplies the CityCar
 		// script. The name must match one of these strings exactly, or the script stays null.
 		valittuauto = CryptoPlayerPrefs.GetString("valittuAuto");
-		if(valittuauto == "CityCar")
+		if(valittuauto == "Car")
 		{
 			citycar_script = citycar.GetComponent<CityCar>();
 		}

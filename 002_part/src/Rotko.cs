@@ -11,6 +11,7 @@ public class Rotko : MonoBehaviour
 	void Start ()
 	{
         smoothfollow = (SmoothFollow2D)mainCamera.GetComponent("SmoothFollow2D");
+        CheckSounds();
         
         PlayerPrefs.SetInt("level_fail", 0); 
 	}

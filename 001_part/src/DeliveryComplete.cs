@@ -64,6 +64,7 @@ public class DeliveryComplete : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
+		CheckFailing();
 	}
 	
 	

@@ -163,16 +163,17 @@ public static class Scenes
 	/// <summary>The vehicle named by CryptoPlayerPrefs "valittuAuto", for the camera to follow.</summary>
 	static Transform Chosen(AutoTarkistus vehicles)
 	{
+		GameObject chosen = null;
 		switch (CryptoPlayerPrefs.GetString("valittuAuto"))
 		{
-			case "ConquerTruck": return vehicles.Truck.transform;
-			case "ConquerArmyTruck": return vehicles.ArmyTruck == null ? null : vehicles.ArmyTruck.transform;
-			case "ConquerEightWheeler": return vehicles.EightWheeler == null ? null : vehicles.EightWheeler.transform;
-			case "Car": return vehicles.Car == null ? null : vehicles.Car.transform;
-			case "SportsCar": return vehicles.SportCar == null ? null : vehicles.SportCar.transform;
-			case "Motorcycle": return vehicles.Motorcycle == null ? null : vehicles.Motorcycle.transform;
+			case "ConquerTruck": chosen = vehicles.Truck; break;
+			case "ConquerArmyTruck": chosen = vehicles.ArmyTruck; break;
+			case "ConquerEightWheeler": chosen = vehicles.EightWheeler; break;
+			case "Car": chosen = vehicles.Car; break;
+			case "SportsCar": chosen = vehicles.SportCar; break;
+			case "Motorcycle": chosen = vehicles.Motorcycle; break;
 		}
-		return null;
+		return chosen == null ? null : chosen.transform;
 	}
 
 	static GameObject Goal<TComplete>() where TComplete : MonoBehaviour

@@ -27,7 +27,7 @@ public class CityLevelMenu : MonoBehaviour
        
        driveMode = false;
        
-       PlayerPrefs.SetInt("levelCompleted", 0);
+       PlayerPrefs.SetInt("levelComplete", 0);
        // Reset on every scene load. It is set to 1 only when Drive is pressed.
        PlayerPrefs.SetInt("drivingMode", 0);
        

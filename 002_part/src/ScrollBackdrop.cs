@@ -21,7 +21,6 @@ public class ScrollBackdrop : MonoBehaviour {
 		// offset grows by 0.01 per second.
 		scrollSpeedX = carControls.carSpeedX / 1500;
         scrollSpeedY = carControls.carSpeedY / 1500;
-        renderer.material.mainTextureOffset = new Vector2(Time.time * scrollSpeedX, 0);
-        renderer.material.mainTextureOffset = new Vector2(Time.time * scrollSpeedY, 0);
+        renderer.material.mainTextureOffset = new Vector2(Time.time * scrollSpeedX, Time.time * scrollSpeedY);
 	}
 }

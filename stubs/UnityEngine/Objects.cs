@@ -16,8 +16,6 @@ namespace UnityEngine
 		{
 			return Engine.Instantiate(original, position, rotation);
 		}
-
-		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 	}
 
 	public sealed class GameObject : Object
@@ -39,7 +37,6 @@ namespace UnityEngine
 
 		public Transform transform { get; private set; }
 		public bool activeSelf { get { return isActive; } }
-		public bool active { get { return isActive; } set { SetActive(value); } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 
 		public void SetActive(bool value)

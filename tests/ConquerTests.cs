@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,8 +11,6 @@ public class ConquerTests
 	{
 		return Levels.Open(scene, level, truck, "conquer_ohje");
 	}
-
-	static int Stars() { return Engine.Drawn.Count(d => d.StartsWith("texture star ")); }
 
 	[Fact]
 	public void ChosenTruckIsActivatedAndFollowedAfterDrive()
@@ -157,7 +154,7 @@ public class ConquerTests
 		Assert.Equal(1, PlayerPrefs.GetInt("levelComplete"));
 		Assert.Equal(1, CryptoPlayerPrefs.GetInt("c1_toycar"));
 		play.Do("frames 1");
-		Assert.Equal(3, Stars());
+		Assert.Equal(3, Play.Stars());
 		Assert.True(Play.Drawn("texture button_nextlevel") && Play.Drawn("texture levelcomplete_text"));
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("conquer_1"));
 		Assert.Equal(2, CryptoPlayerPrefs.GetInt("conquer_record"));
@@ -181,7 +178,7 @@ public class ConquerTests
 		for (int i = 1; i <= boxes; i++) play.Do("trigger BoxCounter box" + i);
 		PlayerPrefs.SetInt("Ground", ground);
 		play.Do("trigger GoalArea Truck", "frames 1");
-		Assert.Equal(stars, Stars());
+		Assert.Equal(stars, Play.Stars());
 		Assert.Equal(stars, CryptoPlayerPrefs.GetInt("conquer_1"));
 	}
 
@@ -194,7 +191,7 @@ public class ConquerTests
 		CryptoPlayerPrefs.SetInt("snow_record", 9);
 		PlayerPrefs.SetInt("Ground", 160);
 		play.Do("trigger GoalArea Truck", "frames 1");
-		Assert.Equal(1, Stars());
+		Assert.Equal(1, Play.Stars());
 		Assert.Equal(2, CryptoPlayerPrefs.GetInt("snow_5"));
 		Assert.Equal(20, CryptoPlayerPrefs.GetInt("earned_stars"));
 		Assert.Equal(9, CryptoPlayerPrefs.GetInt("snow_record"));

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,8 +9,6 @@ public class DeliveryTests
 	{
 		return Levels.Open("d_level" + (level - 10000), level, "ConquerTruck", "delivery_ohje");
 	}
-
-	static int Stars() { return Engine.Drawn.Count(d => d.StartsWith("texture star ")); }
 
 	[Fact]
 	public void TutorialShowsTwoPagesBeforeTheButtons()
@@ -109,7 +106,7 @@ public class DeliveryTests
 		Assert.False(Play.Get<CarMovement>("Truck").GameIsOn);
 		Assert.Equal(1, CryptoPlayerPrefs.GetInt("delivery1_toycar"));
 		play.Do("frames 1");
-		Assert.Equal(3, Stars());
+		Assert.Equal(3, Play.Stars());
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("delivery_1"));
 		Assert.Equal(2, CryptoPlayerPrefs.GetInt("delivery_record"));
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("earned_stars_delivery"));
@@ -129,7 +126,7 @@ public class DeliveryTests
 		Play play = Level(level);
 		PlayerPrefs.SetInt("Ground", ground);
 		play.Do("trigger GoalArea Truck", "frames 1");
-		Assert.Equal(stars, Stars());
+		Assert.Equal(stars, Play.Stars());
 	}
 
 	[Fact]

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,8 +9,6 @@ public class JumperTests
 	{
 		return Levels.Open(scene, level, car, "jumper_ohje");
 	}
-
-	static int Stars() { return Engine.Drawn.Count(d => d.StartsWith("texture star ")); }
 
 	[Fact]
 	public void ChosenCarIsActivated()
@@ -116,7 +113,7 @@ public class JumperTests
 		Assert.Equal(1, PlayerPrefs.GetInt("levelComplete"));
 		Assert.Equal(1, CryptoPlayerPrefs.GetInt("j1_toycar"));
 		play.Do("frames 1");
-		Assert.Equal(3, Stars());
+		Assert.Equal(3, Play.Stars());
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("jumper_1"));
 		Assert.Equal(2, CryptoPlayerPrefs.GetInt("jumper_record"));
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("earned_stars_jumper"));
@@ -136,7 +133,7 @@ public class JumperTests
 		CryptoPlayerPrefs.SetInt("earned_stars_jumper", 17);
 		PlayerPrefs.SetInt("Ground", 11);
 		play.Do("trigger GoalArea Car", "frames 1");
-		Assert.Equal(2, Stars());
+		Assert.Equal(2, Play.Stars());
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("canyon_10"));
 		Assert.Equal(17, CryptoPlayerPrefs.GetInt("earned_stars_jumper"));
 		Assert.Equal(11, CryptoPlayerPrefs.GetInt("canyon_record"));

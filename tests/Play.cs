@@ -20,6 +20,9 @@ public class Play
 	public static string Scene { get { return Application.loadedLevelName; } }
 	public static bool Drawn(string what) { return string.Join("\n", Engine.Drawn).Contains(what); }
 
+	/// <summary>How many stars the last frame drew.</summary>
+	public static int Stars() { return System.Linq.Enumerable.Count(Engine.Drawn, d => d.StartsWith("texture star ")); }
+
 	/// <summary>No script threw while the test ran.</summary>
 	public static void NoErrors()
 	{

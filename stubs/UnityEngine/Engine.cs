@@ -144,19 +144,22 @@ namespace UnityEngine
 		/// <summary>OTHER enters OBJECT's trigger: OnTriggerEnter2D on OBJECT's scripts.</summary>
 		public static void Trigger(GameObject target, GameObject other)
 		{
-			Collider2D collider = other.GetComponent<Collider2D>() ?? other.AddComponent<Collider2D>();
-			foreach (Component c in target.components.ToArray())
-			{
-				if (c is MonoBehaviour && target.isActive) Send((MonoBehaviour)c, "OnTriggerEnter2D", collider);
-			}
+			Contact(target, "OnTriggerEnter2D", other.GetComponent<Collider2D>() ?? other.AddComponent<Collider2D>());
 		}
 
 		/// <summary>OBJECT collides with OTHER: OnCollisionEnter2D on OBJECT's scripts.</summary>
 		public static void Collide(GameObject target, GameObject other)
 		{
+			Contact(target, "OnCollisionEnter2D", new Collision2D());
+		}
+
+		static void Contact(GameObject target, string message, object argument)
+		{
+			if (!target.isActive) return;
 			foreach (Component c in target.components.ToArray())
 			{
-				if (c is MonoBehaviour && target.isActive) Send((MonoBehaviour)c, "OnCollisionEnter2D", new Collision2D());
+				MonoBehaviour b = c as MonoBehaviour;
+				if (b != null) Send(b, message, argument);
 			}
 		}
 

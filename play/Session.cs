@@ -83,6 +83,11 @@ public class Session
 				GameObject[] collide = Pair(w);
 				Engine.Collide(collide[0], collide[1]);
 				break;
+			case "velocity":
+				Rigidbody2D body = Find(string.Join(" ", w, 1, w.Length - 3)).GetComponent<Rigidbody2D>();
+				if (body == null) throw new ArgumentException("no Rigidbody2D on " + string.Join(" ", w, 1, w.Length - 3));
+				body.velocity = new Vector2(Number(w[w.Length - 2]), Number(w[w.Length - 1]));
+				break;
 			case "load":
 				Engine.LoadScene(w[1]);
 				break;
@@ -211,6 +216,11 @@ public class Session
 			foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				fields.Append(" " + field.Name + "=" + Text(field.GetValue(c)));
+			}
+			if (c is Renderer)
+			{
+				Vector2 offset = ((Renderer)c).material.mainTextureOffset;
+				fields.Append(" mainTextureOffset=(" + Text(offset.x) + ", " + Text(offset.y) + ")");
 			}
 			output.AppendLine("  " + c.GetType().Name + ":" + fields);
 		}

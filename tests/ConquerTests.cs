@@ -24,9 +24,10 @@ public class ConquerTests
 		play.Do(Drive);
 		Assert.True(follow.enabled);
 		Assert.Same(Play.Object("ArmyTruck").transform, follow.target);
-		Play.Object("ArmyTruck").transform.position = new Vector3(20f, 1.86f, 0f);
-		play.Do("frames 30");
-		Assert.InRange(Play.Object("Main Camera").transform.position.x, 15f, 20f);
+		play.Do("velocity ArmyTruck 8 6", "frames 2");
+		Assert.Equal(new Vector2(4f, 3f), Play.Get<Rigidbody2D>("ArmyTruck").velocity);
+		play.Do("frames 120");
+		Assert.InRange(Play.Object("Main Camera").transform.position.x, 9f, 12f);
 		Play.NoErrors();
 	}
 

@@ -84,19 +84,13 @@ public class JumperTests
 		Assert.False(Play.Get<AudioSource>("Car").isPlaying);
 		play.Do(Drive, "frames 1");
 		Assert.True(Play.Get<AudioSource>("Car").isPlaying);
-		Rigidbody2D body = Play.Get<Rigidbody2D>("Car");
-		body.velocity = new Vector2(10f, 0f);
-		play.Do("frames 1");
-		Assert.Equal(8f, body.velocity.x, 3);
-		body.velocity = new Vector2(-10f, 0f);
-		play.Do("frames 1");
-		Assert.Equal(-8f, body.velocity.x, 3);
+		play.Do("velocity Car 10 0", "frames 1");
+		Assert.Equal(8f, Play.Get<Rigidbody2D>("Car").velocity.x, 3);
+		play.Do("velocity Car -10 0", "frames 1");
+		Assert.Equal(-8f, Play.Get<Rigidbody2D>("Car").velocity.x, 3);
 
-		play = Level(1001, "city1", "SportsCar").Do(Drive, "frames 1");
-		body = Play.Get<Rigidbody2D>("SportCar");
-		body.velocity = new Vector2(10f, 0f);
-		play.Do("frames 1");
-		Assert.Equal(10f, body.velocity.x, 3);
+		play = Level(1001, "city1", "SportsCar").Do(Drive, "frames 1", "velocity SportCar 10 0", "frames 1");
+		Assert.Equal(10f, Play.Get<Rigidbody2D>("SportCar").velocity.x, 3);
 
 		PlayerPrefs.SetInt("sounds", 0);
 		play.Do("load city1", "frames 1", Drive, "frames 1");
@@ -108,6 +102,8 @@ public class JumperTests
 	{
 		Play play = Level().Do("drag 100 300 355 300", Drive);
 		Play.Get<CityComplete>("GoalArea").ToyCarCollected = true;
+		play.Do("trigger GoalArea SportCar");
+		Assert.True(Play.Get<CityCar>("Car").GameIsOn);
 		play.Do("trigger GoalArea Car");
 		Assert.False(Play.Get<CityCar>("Car").GameIsOn);
 		Assert.Equal(1, PlayerPrefs.GetInt("levelComplete"));

@@ -53,15 +53,17 @@ public class PrototypeTests
 	}
 
 	[Fact]
-	public void BackdropScrollsWithTheCarsVelocity()
+	public void BackdropScrollsAndCameraFollowsTheMovingCar()
 	{
-		Play play = Test3();
-		Play.Get<Rigidbody2D>("Car").velocity = new Vector2(15f, 3f);
-		play.Do("frames 30");
-		Assert.Equal(15f, Play.Get<FollowerSpeed>("Main Camera").carSpeedX, 3);
+		Play play = Test3().Do("click 170 45", "velocity Car 6 1.2", "frames 30");
+		Assert.Equal(2.8f + 6f * 30 / 60f, Play.Object("Car").transform.position.x, 3);
+		Assert.InRange(Camera.main.transform.position.x, 3.5f, 5.5f);
+		Assert.Equal(2f, Play.Get<CarControlsArrows>("Car").carSpeed, 3);
+		Assert.Equal(6f, Play.Get<FollowerSpeed>("Main Camera").carSpeedX, 3);
 		Vector2 offset = Play.Get<Renderer>("Backdrop").material.mainTextureOffset;
-		Assert.Equal(0.01f * (Time.time - Time.deltaTime), offset.x, 4);
+		Assert.Equal(0.004f * (Time.time - Time.deltaTime), offset.x, 5);
 		Assert.Equal(offset.x / 5f, offset.y, 5);
+		Assert.Contains("mainTextureOffset=(" + offset.x.ToString(System.Globalization.CultureInfo.InvariantCulture), play.Do("show Backdrop").Last);
 	}
 
 	[Fact]

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): built-in components and assets. There is no renderer,
 // no physics solver and no audio: these keep state only. Rigidbody2D's step moves bodies by their
-// velocity; contacts are delivered by the host (play/), as the physics engine would.
+// velocity; contacts and velocities are given by the host (play/), as the physics engine would.
 using System.Collections.Generic;
 
 namespace UnityEngine

@@ -144,18 +144,19 @@ namespace UnityEngine
 		/// <summary>OTHER enters OBJECT's trigger: OnTriggerEnter2D on OBJECT's scripts.</summary>
 		public static void Trigger(GameObject target, GameObject other)
 		{
-			Contact(target, "OnTriggerEnter2D", other.GetComponent<Collider2D>() ?? other.AddComponent<Collider2D>());
+			Contact(target, other, "OnTriggerEnter2D", other.GetComponent<Collider2D>() ?? other.AddComponent<Collider2D>());
 		}
 
 		/// <summary>OBJECT collides with OTHER: OnCollisionEnter2D on OBJECT's scripts.</summary>
 		public static void Collide(GameObject target, GameObject other)
 		{
-			Contact(target, "OnCollisionEnter2D", new Collision2D());
+			Contact(target, other, "OnCollisionEnter2D", new Collision2D());
 		}
 
-		static void Contact(GameObject target, string message, object argument)
+		/// <summary>No contact when either object is inactive, as physics gives none.</summary>
+		static void Contact(GameObject target, GameObject other, string message, object argument)
 		{
-			if (!target.isActive) return;
+			if (!target.isActive || !other.isActive) return;
 			foreach (Component c in target.components.ToArray())
 			{
 				MonoBehaviour b = c as MonoBehaviour;

@@ -84,8 +84,9 @@ public class Session
 				Engine.Collide(collide[0], collide[1]);
 				break;
 			case "velocity":
-				Rigidbody2D body = Find(string.Join(" ", w, 1, w.Length - 3)).GetComponent<Rigidbody2D>();
-				if (body == null) throw new ArgumentException("no Rigidbody2D on " + string.Join(" ", w, 1, w.Length - 3));
+				string bodyName = string.Join(" ", w, 1, w.Length - 3);
+				Rigidbody2D body = Find(bodyName).GetComponent<Rigidbody2D>();
+				if (body == null) throw new ArgumentException("no Rigidbody2D on " + bodyName);
 				body.velocity = new Vector2(Number(w[w.Length - 2]), Number(w[w.Length - 1]));
 				break;
 			case "load":

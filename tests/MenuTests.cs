@@ -125,7 +125,7 @@ public class MenuTests
 		Assert.True(Play.Drawn("button stage3 (405, 110, 150, 150)"));
 		Assert.True(Play.Drawn("texture stage_locked (575, 110, 150, 150)"));
 		Assert.False(Play.Drawn("button stage4"));
-		Assert.Equal(6, System.Linq.Enumerable.Count(Engine.Drawn, d => d.StartsWith("texture star ")));
+		Assert.Equal(6, Play.Stars());
 		Assert.True(Play.Drawn("texture star (335, 250, 35, 35)"));
 		Assert.False(Play.Drawn("texture star (165, 250, 35, 35)"));
 		Assert.True(Play.Drawn("texture toycar (246, 210, 65, 30)"));

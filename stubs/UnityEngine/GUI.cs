@@ -101,7 +101,7 @@ namespace UnityEngine
 
 		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode)
 		{
-			Record("texture", image == null ? "(none)" : image.name, position);
+			Record("texture", NameOf(image), position);
 		}
 
 		public static void Label(Rect position, string text, GUIStyle style) { Record("label", "\"" + text + "\"", position); }
@@ -110,7 +110,7 @@ namespace UnityEngine
 		public static bool Button(Rect position, Texture image) { return Button(position, image, null); }
 		public static bool Button(Rect position, Texture image, GUIStyle style)
 		{
-			return DoButton(position, image == null ? "(none)" : image.name);
+			return DoButton(position, NameOf(image));
 		}
 		public static bool Button(Rect position, string text, GUIStyle style) { return DoButton(position, "\"" + text + "\""); }
 
@@ -118,7 +118,7 @@ namespace UnityEngine
 		public static bool RepeatButton(Rect position, Texture image)
 		{
 			controlIndex++;
-			Record("button", image == null ? "(none)" : image.name, position);
+			Record("button", NameOf(image), position);
 			return Input.GetMouseButton(0) && position.Contains(Event.current.mousePosition);
 		}
 
@@ -144,6 +144,8 @@ namespace UnityEngine
 			}
 			return false;
 		}
+
+		static string NameOf(Texture image) { return image == null ? "(none)" : image.name; }
 
 		static void Record(string kind, string what, Rect position)
 		{

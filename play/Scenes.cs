@@ -183,6 +183,9 @@ public static class Scenes
 		Script<TComplete>(goal);
 		Script<GoogleMobileAdsDemoScript>(goal);
 		goal.AddComponent<AudioSource>();
+		GameObject toyCar = NewObject("ToyCar");
+		toyCar.transform.position = new Vector3(45f, 0f, 0f);
+		Script<ToyCar>(toyCar).GoalTrigger = goal;
 		return goal;
 	}
 

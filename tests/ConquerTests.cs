@@ -147,9 +147,11 @@ public class ConquerTests
 	[Fact]
 	public void CompletingALevelSavesStarsRecordAndToyCar()
 	{
-		Play play = Level().Do("drag 0 300 905 300 30", Drive);
+		Play play = Level().Do("drag 0 300 905 300 30", Drive, "trigger GoalArea Truck", "frames 1");
+		Assert.Equal(0, CryptoPlayerPrefs.GetInt("c1_toycar"));
+		play.Do(Again, "drag 0 300 905 300 30", Drive, "trigger ToyCar Truck");
+		Assert.False(Play.Object("ToyCar").activeSelf);
 		for (int i = 1; i <= 5; i++) play.Do("trigger BoxCounter box" + i);
-		Play.Get<LevelComplete>("GoalArea").ToyCarCollected = true;
 		play.Do("trigger GoalArea Truck");
 		Assert.False(Play.Get<CarMovement>("Truck").GameIsOn);
 		Assert.Equal(1, PlayerPrefs.GetInt("levelComplete"));

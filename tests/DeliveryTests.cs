@@ -99,8 +99,9 @@ public class DeliveryTests
 	[Fact]
 	public void ReachingTheGoalSavesStarsRecordAndToyCar()
 	{
-		Play play = Level().Do(Drive);
-		Play.Get<DeliveryComplete>("GoalArea").ToyCarCollected = true;
+		Play play = Level().Do(Drive, "trigger ToyCar box1");
+		Assert.True(Play.Object("ToyCar").activeSelf);
+		play.Do("trigger ToyCar Truck");
 		PlayerPrefs.SetInt("Ground", 300);
 		play.Do("trigger GoalArea Truck");
 		Assert.False(Play.Get<CarMovement>("Truck").GameIsOn);

@@ -101,8 +101,7 @@ public class JumperTests
 	public void ReachingTheGoalStopsTheCarAndSavesProgress()
 	{
 		Play play = Level().Do("drag 100 300 355 300", Drive);
-		Play.Get<CityComplete>("GoalArea").ToyCarCollected = true;
-		play.Do("trigger GoalArea SportCar");
+		play.Do("trigger ToyCar Car", "trigger GoalArea SportCar");
 		Assert.True(Play.Get<CityCar>("Car").GameIsOn);
 		play.Do("trigger GoalArea Car");
 		Assert.False(Play.Get<CityCar>("Car").GameIsOn);

@@ -21,6 +21,9 @@ public class DeliveryTests
 		play.Do(Continue);
 		Assert.Equal(1, PlayerPrefs.GetInt("delivery_ohje"));
 		Assert.True(Play.Drawn("texture restart_button") && Play.Drawn("button pauseButton"));
+		Assert.Equal(new Vector3(45f, 0f, -10f), Camera.main.transform.position);
+		play.Do("frames 70", "click 240 135");
+		Assert.Equal(new Vector3(21f, 13.5f, -10f), Camera.main.transform.position);
 		Play.NoErrors();
 	}
 

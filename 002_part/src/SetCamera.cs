@@ -34,15 +34,15 @@ public class SetCamera : MonoBehaviour {
         {
             MousePosition = Input.mousePosition;
             MousePosition.z = 10;
-            // Until ReadyToDraw is true, worldPos keeps its previous value, and an early click
-            // moves the camera there.
+            // Until ReadyToDraw is true, worldPos keeps its previous value, so a click counts
+            // only from then on.
             worldPos = camera.ScreenToWorldPoint (MousePosition);
         }
-		if(Input.GetMouseButtonDown(0))
+		if(Input.GetMouseButtonDown(0) && ReadyToDraw == true)
 			ScreenTouched = true;
 			
 		// Runs once, because DrawingStarted is never cleared. A click made during the tutorial
-		// stays in ScreenTouched, so the camera moves as soon as the tutorial ends.
+		// or before ReadyToDraw is not kept, so the camera moves to the first click after it.
 		if (DrawingStarted == false && ScreenTouched == true)
         {
 			if (ohjeOn == false)

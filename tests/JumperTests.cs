@@ -103,11 +103,13 @@ public class JumperTests
 		Play play = Level().Do("drag 100 300 355 300", Drive);
 		play.Do("trigger ToyCar Car", "trigger GoalArea SportCar");
 		Assert.True(Play.Get<CityCar>("Car").GameIsOn);
-		play.Do("trigger GoalArea Car");
+		play.Do("key RightArrow", "trigger GoalArea Car");
 		Assert.False(Play.Get<CityCar>("Car").GameIsOn);
 		Assert.Equal(1, PlayerPrefs.GetInt("levelComplete"));
 		Assert.Equal(1, CryptoPlayerPrefs.GetInt("j1_toycar"));
 		play.Do("frames 1");
+		Assert.False(Play.Get<CityCar>("Car").kaasuEteen);
+		Assert.Equal(1f, Play.Get<AudioSource>("Car").pitch);
 		Assert.Equal(3, Play.Stars());
 		Assert.Equal(3, CryptoPlayerPrefs.GetInt("jumper_1"));
 		Assert.Equal(2, CryptoPlayerPrefs.GetInt("jumper_record"));

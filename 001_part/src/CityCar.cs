@@ -42,7 +42,7 @@ public class CityCar : MonoBehaviour
 				kaasuEteen = false;
 				kaasuTaakse = true;
 			}
-			else if(GameIsOn == true)
+			else
 			{
 				gameObject.rigidbody2D.isKinematic = false;
 				hiekka_etu.Stop();
@@ -57,21 +57,20 @@ public class CityCar : MonoBehaviour
 			}
 			
 			// Only the forward cap depends on the vehicle: it applies just when valinta is "Car",
-			// while the reverse cap below applies to every vehicle. ClampMagnitude shortens the
-			// whole velocity vector, so vertical speed shrinks too; for example, (10, 6) has
-			// length about 11.66 and becomes about (6.86, 5.15).
+			// while the reverse cap below applies to every vehicle. Only the horizontal speed is
+			// capped; for example, (10, 6) becomes (8, 6).
 			if (gameObject.rigidbody2D.velocity.x > 8F  && valinta == "Car")
 			{
-				gameObject.rigidbody2D.velocity = Vector2.ClampMagnitude(gameObject.rigidbody2D.velocity, 8);
+				gameObject.rigidbody2D.velocity = new Vector2(8F, gameObject.rigidbody2D.velocity.y);
 			}
 			else if (gameObject.rigidbody2D.velocity.x < -8F)
 			{
-				gameObject.rigidbody2D.velocity = Vector2.ClampMagnitude(gameObject.rigidbody2D.velocity, 8);
+				gameObject.rigidbody2D.velocity = new Vector2(-8F, gameObject.rigidbody2D.velocity.y);
 			}
 			
 			
-			// When driving mode is off, the wheels are stopped and the body is made kinematic,
-			// which freezes it until a branch above sets it back.
+			// When driving mode is off, the throttle is released above, the wheels are stopped and
+			// the body is made kinematic, which freezes it until driving mode is on again.
 			if (GameIsOn == false)
 			{
 				frontWheel.rigidbody2D.velocity = Vector2.zero;

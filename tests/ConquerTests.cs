@@ -25,9 +25,9 @@ public class ConquerTests
 		Assert.True(follow.enabled);
 		Assert.Same(Play.Object("ArmyTruck").transform, follow.target);
 		play.Do("velocity ArmyTruck 8 6", "frames 2");
-		Assert.Equal(new Vector2(4f, 3f), Play.Get<Rigidbody2D>("ArmyTruck").velocity);
+		Assert.Equal(new Vector2(5f, 6f), Play.Get<Rigidbody2D>("ArmyTruck").velocity);
 		play.Do("frames 120");
-		Assert.InRange(Play.Object("Main Camera").transform.position.x, 9f, 12f);
+		Assert.InRange(Play.Object("Main Camera").transform.position.x, 12f, 14f);
 		Play.NoErrors();
 	}
 

@@ -103,14 +103,13 @@ public class CarMovement : MonoBehaviour {
 		//Velocity clampin avulla rajoitetaan kartin velocity_x -5 < x <5//
 		if(gameObject.rigidbody2D.velocity.x >5){
 			
-			// ClampMagnitude limits the whole vector, not just x. For example, (6, 8) becomes (3,
-			// 4). It only runs when |x| exceeds 5.
-			gameObject.rigidbody2D.velocity= Vector2.ClampMagnitude(gameObject.rigidbody2D.velocity, 5f);
+			// Only x is limited; y keeps its value. For example, (6, 8) becomes (5, 8).
+			gameObject.rigidbody2D.velocity= new Vector2(5f, gameObject.rigidbody2D.velocity.y);
 			
 		}
 		else if(gameObject.rigidbody2D.velocity.x < -5){
 			
-			gameObject.rigidbody2D.velocity= Vector2.ClampMagnitude(gameObject.rigidbody2D.velocity, 5f);
+			gameObject.rigidbody2D.velocity= new Vector2(-5f, gameObject.rigidbody2D.velocity.y);
 		}
 
 

@@ -124,8 +124,8 @@ public class ConquerTests
 		Assert.Equal(1, PlayerPrefs.GetInt("drivingMode"));
 		play.Do("trigger BoxActivator box2", "collide box2 Truck", "frames 1");
 		Assert.True(Play.Get<ExplosionForce2D>("box2").exploted);
-		Assert.True(Play.Get<ParticleEmitter>("ExplosionEffect").emit);
-		Assert.NotNull(Play.Object("ExplosionEffect(Clone)"));
+		Assert.True(Play.Get<ParticleEmitter>("ExplosionEffect(Clone)").emit);
+		Assert.False(Play.Get<ParticleEmitter>("ExplosionEffect").emit);
 		Assert.True(Play.Get<AudioSource>("ExplosionSound").isPlaying);
 		Assert.Equal(0, PlayerPrefs.GetInt("drivingMode"));
 		Assert.False(Play.Get<CarMovement>("Truck").drivingMode);

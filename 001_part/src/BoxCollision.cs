@@ -44,9 +44,9 @@ public class BoxCollision : MonoBehaviour {
 
 			OneTime= true;
 
-			Instantiate (rajahdys_efekti,base.gameObject.transform.position, rajahdys.transform.rotation);
+			ParticleEmitter efekti = (ParticleEmitter)Instantiate (rajahdys_efekti,base.gameObject.transform.position, rajahdys.transform.rotation);
 
-			rajahdys_efekti.emit = true;
+			efekti.emit = true;
 			rajahdys.exploted = true;
 			rajahdysaani.rajahdys=true;
 

@@ -18,9 +18,11 @@ public class ExplosionForce2D : MonoBehaviour
 	
 	}
 	
-	void FixedUpdate()
+	// A touch's Began phase lasts one frame, so it is read once per frame; not while the game is
+	// paused (timeScale 0), when no physics step runs.
+	void Update()
 	{
-		if (Input.touchCount > 0) {
+		if (Input.touchCount > 0 && Time.timeScale > 0) {
 			if (Input.GetTouch(0).phase == TouchPhase.Began) {
 				 Vector3 touchPos = Input.GetTouch(0).position;
 			     // A z of 10 sets how far in front of the main camera the screen point is

@@ -1630,6 +1630,7 @@ public class Mainmenu1 : MonoBehaviour {
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Escape)) {
+				googlemobileadsdemoscript.enabled = true;
 				selectedScreen = 1;
 			}
 		}

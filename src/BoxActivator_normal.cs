@@ -18,7 +18,7 @@ public class BoxActivator_normal : MonoBehaviour
 	public GameObject box4_trailer;
 	public GameObject box5_trailer;
 	public GameObject GoalTrigger;
-	private DeliveryComplete citycomplete;
+	private DeliveryComplete deliverycomplete;
 	private BoxCollision boxcollision;
 	
 	
@@ -27,7 +27,7 @@ public class BoxActivator_normal : MonoBehaviour
 	{
 		// This cached value is fetched again in every branch below. GoalTrigger must carry a
 		// DeliveryComplete, or Start and each match throw.
-		citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+		deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
 		
 		
 	}
@@ -47,8 +47,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box1.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			// drivingMode is stored in PlayerPrefs, so the 0 persists past this scene until
 			// something writes it again.
 			PlayerPrefs.SetInt("drivingMode", 0);
@@ -59,8 +59,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box2.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			// Re-entry by the same box repeats the same writes, so the outcome does not change.
 			PlayerPrefs.SetInt("drivingMode", 0);
 		}
@@ -69,8 +69,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box3.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;		
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;		
 			PlayerPrefs.SetInt("drivingMode", 0);
 			
 		}
@@ -79,8 +79,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box4.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			PlayerPrefs.SetInt("drivingMode", 0);			
 			
 		}
@@ -89,8 +89,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box1_trailer.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			PlayerPrefs.SetInt("drivingMode", 0);
 			
 		}
@@ -99,8 +99,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box2_trailer.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			PlayerPrefs.SetInt("drivingMode", 0);
 		}
 		
@@ -108,8 +108,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box3_trailer.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;		
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;		
 			PlayerPrefs.SetInt("drivingMode", 0);
 			
 		}
@@ -118,8 +118,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box4_trailer.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			PlayerPrefs.SetInt("drivingMode", 0);		
 			
 		}
@@ -128,8 +128,8 @@ public class BoxActivator_normal : MonoBehaviour
 		{
 			boxcollision = box5_trailer.GetComponent<BoxCollision>();
 			boxcollision.boxCollision = true;
-			citycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
-			citycomplete.levelFailed = true;
+			deliverycomplete = GoalTrigger.GetComponent<DeliveryComplete>();
+			deliverycomplete.levelFailed = true;
 			PlayerPrefs.SetInt("drivingMode", 0);
 			
 		}

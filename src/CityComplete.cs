@@ -1071,8 +1071,8 @@ public class CityComplete : MonoBehaviour {
 	/// turns it off.
 	/// </summary>
 	private void CheckSounds() {
-		int varitys = PlayerPrefs.GetInt("sounds");
-		if (varitys == 1) aanet = true;
+		int aanet_ = PlayerPrefs.GetInt("sounds");
+		if (aanet_ == 1) aanet = true;
 		else aanet = false;
 	}
 }

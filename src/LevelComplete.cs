@@ -307,7 +307,7 @@ public class LevelComplete : MonoBehaviour {
 			if(currentLevel == 1 && OneTime == false)
 			{
 				// The stored star count is 0 for a level that has never been finished.
-				int a = CryptoPlayerPrefs.GetInt ("conquer_1"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_1"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 
@@ -318,23 +318,23 @@ public class LevelComplete : MonoBehaviour {
 					
 				// Stars are only saved when this run beats the stored best. A lower or equal
 				// rating leaves both the level's stars and "earned_stars" as they were.
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_1", rating);
 
 					// On a replay, the old count is taken out and the new one put in, so the total
 					// only grows by the difference. For example, with a total of 10, an old best
 					// of 1 and a new rating of 3, the total goes 10 → 9 → 12, a net gain of 2.
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -348,27 +348,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 2 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_2"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_2"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 3)
 					CryptoPlayerPrefs.SetInt("conquer_record", 3);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_2", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -381,27 +381,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 3 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_3"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_3"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 4)
 					CryptoPlayerPrefs.SetInt("conquer_record", 4);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_3", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -415,27 +415,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 4 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_4"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_4"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 5)
 					CryptoPlayerPrefs.SetInt("conquer_record", 5);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_4", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -448,27 +448,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 5 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_5"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_5"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 6)
 					CryptoPlayerPrefs.SetInt("conquer_record", 6);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_5", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -481,27 +481,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 6 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_6"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_6"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 7)
 					CryptoPlayerPrefs.SetInt("conquer_record", 7);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_6", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -514,27 +514,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 7 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_7"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_7"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 8)
 					CryptoPlayerPrefs.SetInt("conquer_record", 8);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_7", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -547,27 +547,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 8 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_8"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_8"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 9)
 					CryptoPlayerPrefs.SetInt("conquer_record", 9);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_8", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -580,27 +580,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 9 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("conquer_9"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_9"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
 				if(record < 10)
 					CryptoPlayerPrefs.SetInt("conquer_record", 10);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_9", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -614,7 +614,7 @@ public class LevelComplete : MonoBehaviour {
 			if(currentLevel == 10 && OneTime == false) 
 			{
 
-				int a = CryptoPlayerPrefs.GetInt ("conquer_10"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("conquer_10"); // get the stars that the current level already have
 
 				int record = CryptoPlayerPrefs.GetInt ("conquer_record");
 				
@@ -622,20 +622,20 @@ public class LevelComplete : MonoBehaviour {
 				if(record < 11)
 					CryptoPlayerPrefs.SetInt("conquer_record", 11);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("conquer_10", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -652,27 +652,27 @@ public class LevelComplete : MonoBehaviour {
 			// Level 51 raises that record to 2, level 52 to 3, and so on.
 			if(currentLevel == 51 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_1"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_1"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 2)
 					CryptoPlayerPrefs.SetInt("snow_record", 2);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_1", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -685,27 +685,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 52 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_2"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_2"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 3)
 					CryptoPlayerPrefs.SetInt("snow_record", 3);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_2", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -718,27 +718,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 53 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_3"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_3"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 4)
 					CryptoPlayerPrefs.SetInt("snow_record", 4);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_3", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -751,27 +751,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 54 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_4"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_4"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 5)
 					CryptoPlayerPrefs.SetInt("snow_record", 5);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_4", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -784,27 +784,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 55 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_5"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_5"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 6)
 					CryptoPlayerPrefs.SetInt("snow_record", 6);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_5", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -817,27 +817,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 56 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_6"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_6"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 7)
 					CryptoPlayerPrefs.SetInt("snow_record", 7);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_6", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -850,27 +850,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 57 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_7"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_7"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 8)
 					CryptoPlayerPrefs.SetInt("snow_record", 8);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_7", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -883,27 +883,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 58 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_8"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_8"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 9)
 					CryptoPlayerPrefs.SetInt("snow_record", 9);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_8", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -916,27 +916,27 @@ public class LevelComplete : MonoBehaviour {
 
 			if(currentLevel == 59 && OneTime == false)
 			{
-				int a = CryptoPlayerPrefs.GetInt ("snow_9"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_9"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 10)
 					CryptoPlayerPrefs.SetInt("snow_record", 10);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_9", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
@@ -950,27 +950,27 @@ public class LevelComplete : MonoBehaviour {
 			if(currentLevel == 60 && OneTime == false) 
 			{
 				
-				int a = CryptoPlayerPrefs.GetInt ("snow_10"); // get the stars that the current level already have
+				int record_stars = CryptoPlayerPrefs.GetInt ("snow_10"); // get the stars that the current level already have
 				
 				int record = CryptoPlayerPrefs.GetInt ("snow_record");
 				
 				if(record < 11)
 					CryptoPlayerPrefs.SetInt("snow_record", 11);
 				
-				if(a < rating)
+				if(record_stars < rating)
 				{
 					CryptoPlayerPrefs.SetInt ("snow_10", rating);
 					
-					if(a > 0) // We have played this level before
+					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - a);
+						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
 						OneTime = true;
 					}
-					else if(a == 0) // Its first time playing
+					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
 						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);

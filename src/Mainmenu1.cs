@@ -425,10 +425,10 @@ public class Mainmenu1 : MonoBehaviour {
 			GUI.DrawTexture (earnedStarRect, star, ScaleMode.StretchToFill);
 			GUI.Label (new Rect(891f,13f,50f,25f),earnedStars_string, menuStyle);
 			
-			Rect snowbutton = new Rect(260f, 140f, 200f, 200f);
-			Rect snowbutton2 = new Rect(500f, 140f, 200f, 200f);
+			Rect rockybutton = new Rect(260f, 140f, 200f, 200f);
+			Rect snowbutton = new Rect(500f, 140f, 200f, 200f);
 			
-			if (GUI.Button(snowbutton, rocky_mountain, menuStyle) && !instructionOpened) {
+			if (GUI.Button(rockybutton, rocky_mountain, menuStyle) && !instructionOpened) {
 				if (sounds) {
 					audio.Play();
 				}
@@ -438,14 +438,14 @@ public class Mainmenu1 : MonoBehaviour {
 			// The second conquer stage unlocks at 15 conquer stars. Below that, a locked texture
 			// is drawn as a button that does nothing.
 			if (earnedStars >= 15) {
-				if (GUI.Button (snowbutton2, snow_mountain, menuStyle) && !instructionOpened) {
+				if (GUI.Button (snowbutton, snow_mountain, menuStyle) && !instructionOpened) {
 					if (sounds) {
 						audio.Play();
 					}
 					selectedScreen = 50;
 				}
 			}else if (earnedStars < 15) {
-				if (GUI.Button (snowbutton2, snow_locked, menuStyle) && !instructionOpened) {
+				if (GUI.Button (snowbutton, snow_locked, menuStyle) && !instructionOpened) {
 				}
 			}
 			

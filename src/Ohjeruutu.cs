@@ -39,26 +39,26 @@ public class Ohjeruutu : MonoBehaviour
 		
 		
 		
-		Rect mszj = new Rect(80, 50, 800, 400);
+		Rect ohjeRect = new Rect(80, 50, 800, 400);
 		
 		
-		Rect jakaminenrect = new Rect(685, 316, 180, 59);	
+		Rect jatkaRect = new Rect(685, 316, 180, 59);	
 		
 		if(ekakerta)
 		{
             if (ekakerta && page == 1)
             {
-                GUI.DrawTexture(mszj, ohje1);
+                GUI.DrawTexture(ohjeRect, ohje1);
 
-                if (Event.current.type == EventType.mouseDown && jakaminenrect.Contains(Event.current.mousePosition) && ekakerta && page == 1)
+                if (Event.current.type == EventType.mouseDown && jatkaRect.Contains(Event.current.mousePosition) && ekakerta && page == 1)
                 {
                     page = 2;
                 }
             }
             else if (ekakerta && page == 2)
             {
-                GUI.DrawTexture(mszj, ohje2);
-                if (Event.current.type == EventType.mouseDown && jakaminenrect.Contains(Event.current.mousePosition) && ekakerta && page == 2)
+                GUI.DrawTexture(ohjeRect, ohje2);
+                if (Event.current.type == EventType.mouseDown && jatkaRect.Contains(Event.current.mousePosition) && ekakerta && page == 2)
                 {
                     // Only the key's presence is read in Start, so 1 here just marks the tutorial
                     // finished.

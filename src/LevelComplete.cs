@@ -328,16 +328,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -362,16 +362,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -395,16 +395,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -429,16 +429,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -462,16 +462,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -495,16 +495,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -528,16 +528,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -561,16 +561,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -594,16 +594,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -629,16 +629,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -666,16 +666,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -699,16 +699,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -732,16 +732,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -765,16 +765,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -798,16 +798,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -831,16 +831,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -864,16 +864,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -897,16 +897,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -930,16 +930,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}
@@ -964,16 +964,16 @@ public class LevelComplete : MonoBehaviour {
 					if(record_stars > 0) // We have played this level before
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings - record_stars);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings - record_stars);
 						
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 					else if(record_stars == 0) // Its first time playing
 					{
 						tempEarnings = CryptoPlayerPrefs.GetInt ("earned_stars");
-						CryptoPlayerPrefs.SetInt ("earned_stars",(int)tempEarnings + rating);
+						CryptoPlayerPrefs.SetInt ("earned_stars",tempEarnings + rating);
 						OneTime = true;
 					}
 				}

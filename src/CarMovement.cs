@@ -223,9 +223,7 @@ public class CarMovement : MonoBehaviour {
 		
 		// Any stored value other than 1, including the default 0 for a missing key, means not
 		// driving.
-		int DrivingModeINT = 0;
-		
-		DrivingModeINT = PlayerPrefs.GetInt ("drivingMode");
+		int DrivingModeINT = PlayerPrefs.GetInt ("drivingMode");
 		
 
 			if(DrivingModeINT == 1){

@@ -162,10 +162,9 @@ public class CityCar : MonoBehaviour
 	
 	void DrivingModeCheck()
 	{
-		int drivA = 0;
-		drivA = PlayerPrefs.GetInt("drivingMode");
+		int DrivingModeINT = PlayerPrefs.GetInt("drivingMode");
 		
-		if(drivA == 1)
+		if(DrivingModeINT == 1)
 			GameIsOn = true;
 		else
 			GameIsOn = false;

@@ -114,9 +114,7 @@ public class CityLevelMenu : MonoBehaviour
 		   // Without the key, levelCompleted keeps its previous value.
 		   if(PlayerPrefs.HasKey("levelComplete"))
 		   {
-				int tempNumber = 0;
-				
-				tempNumber = PlayerPrefs.GetInt("levelComplete");
+				int tempNumber = PlayerPrefs.GetInt("levelComplete");
 				if(tempNumber == 1)
 					levelCompleted = true;
 				else levelCompleted = false;

@@ -15,12 +15,8 @@ public class GUITexture_brake : MonoBehaviour
     void Start()
     {
     	int texture_h = guiTexture.texture.height;
-    	int screen_h = Screen.height;
-    	int screen_w = Screen.width;
     	
     	float br_x = Screen.width/95;
-    	
-    	int t_width = Screen.width;
 		
 		float height = Screen.height/2f;
 		

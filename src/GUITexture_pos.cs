@@ -17,16 +17,9 @@ public class GUITexture_pos : MonoBehaviour
     	
     	int texture_h = guiTexture.texture.height;
     	int texture_w = guiTexture.texture.width;
-    	int screen_h = Screen.height;
-    	int screen_w = Screen.width;
     	
-    	int r = screen_w / screen_h; 
     	int r1 = texture_w / texture_h; 
     	float height = Screen.height/2f;
-    	
-    	int t_width = Screen.width;
-    	
-    	float y = Screen.width/4 - t_width/2;
     	
         // On a 1920x1080 screen, x ≈ 685.7, y = 21-540 = -519, width 240, height 400. Width
         // follows screen height and height follows screen width.

@@ -225,9 +225,7 @@ public class MainLevelMenu : MonoBehaviour
         // value leaves ohjeOn unchanged.
         if(PlayerPrefs.HasKey("jumper_ohje"))
         {
-            int temp = 0;
-            
-            temp = PlayerPrefs.GetInt("jumper_ohje");
+            int temp = PlayerPrefs.GetInt("jumper_ohje");
             if (temp == 1)
                 ohjeOn = false;
         }

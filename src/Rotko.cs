@@ -26,8 +26,6 @@ public class Rotko : MonoBehaviour
 	/// menus to poll.
 	/// </summary>
 	void  OnTriggerEnter2D ( Collider2D other  ){
-        	bool temp = true;
-
 			if(other.tag == "car")
 			{
 				smoothfollow.enabled = false;
@@ -35,7 +33,7 @@ public class Rotko : MonoBehaviour
                 
                 // Sound plays only when aanet is true. CheckSounds sets it from the sounds key,
                 // where 1 means on.
-                if (aanet == temp)
+                if (aanet)
                     audio.Play();
             }
 	}

@@ -68,9 +68,7 @@ public class SetCamera : MonoBehaviour {
     {
         if(PlayerPrefs.HasKey("delivery_ohje"))
         {
-            int temp = 0;
-            
-            temp = PlayerPrefs.GetInt("delivery_ohje");
+            int temp = PlayerPrefs.GetInt("delivery_ohje");
             if (temp == 1)
                 ohjeOn = false;
         }
